@@ -6,18 +6,18 @@ enum { ERROR_INVALID_HANDLE = 6, ERROR_MOD_NOT_FOUND = 126 };
 static __thread int last;
 static void *slots[64];
 int GetLastError(void) { return last; }
-int LoadLibrary(const char *name)
+void **LoadLibrary(const char *name)
 {
     void *h = dlopen(name, RTLD_NOW);
-    for (int i = 1; h && i < 64; i++)
-        if (__sync_bool_compare_and_swap(&slots[i], 0, h)) return i;
+    for (void **s = slots; h && s < slots + 64; s++)
+        if (__sync_bool_compare_and_swap(s, 0, h)) return s;
     if (h) dlclose(h);
     last = ERROR_MOD_NOT_FOUND;
     return 0;
 }
-int FreeLibrary(int h)
+int FreeLibrary(void **h)
 {
-    void *p = h > 0 && h < 64 ? __sync_lock_test_and_set(&slots[h], 0) : 0;
+    void *p = h >= slots && h < slots + 64 ? __sync_lock_test_and_set(h, 0) : 0;
     if (!p) last = ERROR_INVALID_HANDLE;
     return p && !dlclose(p);
 }

@@ -1,4 +1,3 @@
-using System.Threading;
 using Interop;
 using Xunit;
 
@@ -7,7 +6,7 @@ public class NativeMethodsTests
     [Fact]
     public void LoadsAndFrees()
     {
-        int handle = NativeMethods.LoadLibrary("libm.so.6");
+        var handle = NativeMethods.LoadLibrary("libm.so.6");
         Assert.True(NativeMethods.FreeLibrary(handle));
         Assert.False(NativeMethods.FreeLibrary(handle));
         Assert.Equal(6, NativeMethods.GetLastError());
@@ -19,7 +18,7 @@ public class NativeMethodsTests
     public void AnswersForTheCallingThread()
     {
         uint id = 0;
-        var thread = new Thread(() => id = NativeMethods.GetCurrentThreadId());
+        var thread = new System.Threading.Thread(() => id = NativeMethods.GetCurrentThreadId());
         thread.Start();
         thread.Join();
         Assert.NotEqual(NativeMethods.GetCurrentThreadId(), id);
