@@ -12,9 +12,9 @@ namespace Interop
         /// CharSet.Auto marshals the path as Unicode on current Windows, binding to LoadLibraryW.
         /// </summary>
         [DllImport("kernel32.DLL", EntryPoint = "LoadLibrary", CharSet = CharSet.Auto)]
-        public static extern nint LoadLibrary(string p0);
+        public static extern nint LoadLibrary(string path);
         [DllImport("kernel32.DLL", EntryPoint = "FreeLibrary", CharSet = CharSet.Auto)]
-        public static extern bool FreeLibrary(nint p0);
+        public static extern bool FreeLibrary(nint module);
         /// <summary>
         /// Returns a pseudo-handle that refers to whichever thread uses it and needs no closing.
         /// </summary>
